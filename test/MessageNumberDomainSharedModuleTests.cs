@@ -22,6 +22,8 @@ public class TestMessageNumberContributor : IMessageNumberContributor
 
 public class MessageNumberDomainSharedModuleTests
 {
+    static readonly IServiceProvider Services = Start();
+
     static IServiceProvider Start()
     {
         Environment.SetEnvironmentVariable("Abp__Telemetry__IsEnabled", "false");
@@ -30,7 +32,7 @@ public class MessageNumberDomainSharedModuleTests
         return app.ServiceProvider;
     }
 
-    static T Options<T>() where T : class => Start().GetRequiredService<IOptions<T>>().Value;
+    static T Options<T>() where T : class => Services.GetRequiredService<IOptions<T>>().Value;
 
     static void AssertFound(string path) =>
         Assert.Contains(Options<AbpVirtualFileSystemOptions>().FileSets, f => f.GetFileInfo(path + "/zh-Hans.json").Exists);
@@ -59,9 +61,8 @@ public class MessageNumberDomainSharedModuleTests
     [Fact]
     public async Task Contributor_is_created_afresh_at_each_resolution()
     {
-        var services = Start();
-        var contributor = services.GetRequiredService<IMessageNumberContributor>();
-        Assert.NotSame(contributor, services.GetRequiredService<IMessageNumberContributor>());
+        var contributor = Services.GetRequiredService<IMessageNumberContributor>();
+        Assert.NotSame(contributor, Services.GetRequiredService<IMessageNumberContributor>());
         Assert.Equal(3, (await contributor.GetInfoAsync()).Count);
     }
 }
